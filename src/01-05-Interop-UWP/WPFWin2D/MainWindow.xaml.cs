@@ -32,8 +32,7 @@ namespace WPFWin2D
             //Create Win2D objects
             var device = CanvasDevice.GetSharedDevice();
 
-            var size = 1280;
-            var swapChain = new CanvasSwapChain(device, size, 720, 144);
+            var swapChain = new CanvasSwapChain(device, 1280, 720, 144);
 
             // New panel
             var swapChainPanel = new CanvasSwapChainPanel
@@ -43,7 +42,7 @@ namespace WPFWin2D
                 SwapChain = swapChain
             };
 
-            viewbox.Child = (swapChainPanel as Windows.UI.Xaml.UIElement);
+            viewbox.Child = swapChainPanel;
 
             var bitmap = CanvasBitmap.LoadAsync(swapChain, new Uri("ms-appx:///AluminiumNumber3.png")).AsTask().Result;
 
